@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class Spawn : MonoBehaviour
+{
+  public GameObject ItemPrefab;
+  private float SpawnTime = 1F;
+  private float FirstSpawnTime = 5F;
+
+  void Start()
+  {
+    InvokeRepeating("SpawnObjectRandom", FirstSpawnTime, SpawnTime);
+  }
+
+  void SpawnObjectRandom()
+  {
+    float poz = Random.Range(-3, 3);
+    Vector3 spawnPosition = new Vector3(8 , poz , 0F);
+    Instantiate(ItemPrefab, spawnPosition, Quaternion.identity);
+  }
+}

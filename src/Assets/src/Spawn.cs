@@ -13,8 +13,8 @@ public class Spawn : MonoBehaviour
 
   void SpawnObjectRandom()
   {
-    float poz = Random.Range(-3, 3);
-    Vector3 spawnPosition = new Vector3(8 , poz , 0F);
+    float y = Random.Range(-3, 3);
+    Vector3 spawnPosition = new Vector3(8 , y , 0F);
     Instantiate(ItemPrefab, spawnPosition, Quaternion.identity);
   }
 }
